@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class isexplode2 : MonoBehaviour
+{
+	public isexplode2 ()
+	{
+	}
+
+	public void Start ()
+	{
+		name = "Explode2";
+	}
+	public void Update ()
+	{
+		int cambiodeestado = 0;
+		Vector3 v3 = transform.position;
+		// Forces height to 0 every frame, whatever else moves it.
+		v3.y = cambiodeestado;
+		transform.position = v3;
+	}
+	public void Main ()
+	{
+	}
+}
