@@ -19,11 +19,11 @@ public class VIDASCRIPT : MonoBehaviour
 		Vector3 newScaleenemigo = default(Vector3);
 		// Assumes a parent exists. If the parent has both components, the enemy width set below
 		// overwrites the player width.
-		if(transform.parent.GetComponent(typeof(NavePlayer)))
+		if(transform.parent.GetComponent(typeof(DamageJugador)))
 		{
 			// Only the x scale follows hp, with a 0.2 base plus a fifth of hp: hp 10 gives width
 			// 2.2.
-			nuevoancho = 0.2f + ((NavePlayer)transform.parent.GetComponent(typeof(NavePlayer))).hp / 5;
+			nuevoancho = 0.2f + ((DamageJugador)transform.parent.GetComponent(typeof(DamageJugador))).hp / 5;
 			newScale = transform.localScale;
 			newScale.x = nuevoancho;
 			transform.localScale = newScale;
