@@ -8,10 +8,12 @@ using Xunit;
 
 public abstract class SceneTest
 {
-	protected static readonly string[] Sonidos = { "SonidoLadrilloRoto", "SonidoAreaClear", "SonidoExplosion2", "SonidoExplode", "SonidoBalaImpacto", "SonidoGolpe", "SonidoIncomingEnemy", "SonidoDamage", "SonidoExplosion" };
+	static readonly string[] Sonidos = { "SonidoLadrilloRoto", "SonidoAreaClear", "SonidoExplosion2", "SonidoExplode", "SonidoBalaImpacto", "SonidoGolpe", "SonidoIncomingEnemy", "SonidoDamage", "SonidoExplosion" };
 
-	// Each test starts from a cleared scene and the game's statics at their first values.
-	protected SceneTest()
+	protected SceneTest() => Reset();
+
+	// A cleared scene with the level's sounds, and the game's statics at their first values.
+	protected static void Reset()
 	{
 		Engine.Clear();
 		ControlScripts.puntos = 69;
@@ -67,6 +69,43 @@ public abstract class SceneTest
 		return Wire(g.GetComponent(type), Texto());
 	}
 
+	// A tile that has had its Start, with the roll given, hit by an object of that name.
+	protected static Component Hit(Type type, int roll, string shot)
+	{
+		dynamic tile = Tile(type);
+		Engine.Frame(0.1f);
+		tile.num_rnd = roll;
+		Engine.Collide(Make(shot), tile.gameObject);
+		return tile;
+	}
+
+	// The text of the last score text instantiated.
+	protected static string LastText() => Engine.Scene.Last(g => g.name == "Texto(Clone)").GetComponent<TextMesh>().text;
+
+	// The pointer over an object, as the screen maps it (x and z).
+	protected static void Point(string name)
+	{
+		Vector3 position = GameObject.Find(name).transform.position;
+		Engine.Pointer(position.x, position.z);
+	}
+
+	protected static void Pick(string name)
+	{
+		Point(name);
+		Engine.Click(0);
+		Engine.Frame(0.1f);
+	}
+
+	// The camera above and, in a row, the buttons that the pointer picks.
+	protected static void Buttons(params string[] names)
+	{
+		GameObject camara = Make("Main Camera", typeof(Camera));
+		camara.tag = "MainCamera";
+		camara.transform.position = new Vector3(0, 20, 0);
+		for (int i = 0; i < names.Length; i++)
+			Make(names[i], typeof(Collider)).transform.position = new Vector3(10 * (i + 1), 0, 0);
+	}
+
 	protected static void Run(float seconds, float deltaTime = 0.1f)
 	{
 		for (int i = 0; i < Math.Round(seconds / deltaTime); i++) Engine.Frame(deltaTime);
@@ -74,7 +113,9 @@ public abstract class SceneTest
 
 	protected static int Count(string name) => Engine.Scene.Count(g => g.name == name);
 
-	protected static bool Played(string sonido) => GameObject.Find(sonido).GetComponent<AudioSource>().isPlaying;
+	protected static AudioSource Sound(string sonido) => GameObject.Find(sonido).GetComponent<AudioSource>();
+
+	protected static bool Played(string sonido) => Sound(sonido).isPlaying;
 
 	protected static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
 }
