@@ -42,8 +42,6 @@ namespace UnityEngine
 			double angle = Math.Acos(dot) * t;
 			return (from * (float)Math.Cos(angle) + across * (float)Math.Sin(angle)) * length;
 		}
-
-		public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
 	}
 
 	public struct Quaternion
