@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: renderers, text, sound, camera and a plain physics, only what the game's scripts call.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -123,7 +122,7 @@ namespace UnityEngine
 			float nearest = maxDistance;
 			float[] origin = { ray.origin.x, ray.origin.y, ray.origin.z };
 			float[] direction = { ray.direction.x, ray.direction.y, ray.direction.z };
-			foreach (Collider collider in Engine.scene.SelectMany(g => g.components).OfType<Collider>())
+			foreach (Collider collider in Engine.Components<Collider>(Engine.scene))
 			{
 				Vector3 c = collider.transform.position, s = collider.transform.localScale;
 				float[] center = { c.x, c.y, c.z }, half = { Math.Abs(s.x) / 2, Math.Abs(s.y) / 2, Math.Abs(s.z) / 2 };

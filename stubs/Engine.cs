@@ -38,7 +38,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = deltaTime;
 			time += deltaTime;
-			List<MonoBehaviour> live = scene.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
+			List<MonoBehaviour> live = Components<MonoBehaviour>(scene);
 			foreach (MonoBehaviour b in live.Where(b => !b.started))
 			{
 				b.started = true;
@@ -48,7 +48,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in live) Send(b, "Update");
 			Labels.Clear();
 			foreach (MonoBehaviour b in live) Send(b, "OnGUI");
-			foreach (Rigidbody body in scene.SelectMany(g => g.components).OfType<Rigidbody>().ToList())
+			foreach (Rigidbody body in Components<Rigidbody>(scene))
 			{
 				body.transform.position += body.velocity * deltaTime;
 				body.velocity = body.velocity * Math.Max(0, 1 - body.drag * deltaTime);
@@ -106,14 +106,17 @@ namespace UnityEngine
 		static bool Touching(GameObject a, GameObject b) =>
 			a && b && !Colliders(a).Any(x => Colliders(b).Any(y => Physics.ignored.Contains((x, y))));
 
-		static IEnumerable<Collider> Colliders(GameObject g) => Tree(g).SelectMany(t => t.components).OfType<Collider>();
+		static List<Collider> Colliders(GameObject g) => Components<Collider>(Tree(g));
+
+		// The components of that kind on the objects given.
+		internal static List<T> Components<T>(IEnumerable<GameObject> objects) => objects.SelectMany(g => g.components).OfType<T>().ToList();
 
 		static IEnumerable<GameObject> Tree(GameObject g) =>
 			new[] { g }.Concat(g.transform.children.ToList().SelectMany(c => Tree(c.gameObject)));
 
 		static void Deliver(GameObject g, string message, object argument)
 		{
-			foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToList()) Send(b, message, argument);
+			foreach (MonoBehaviour b in Components<MonoBehaviour>(new[] { g })) Send(b, message, argument);
 		}
 
 		static void Kill(GameObject g)
@@ -127,7 +130,7 @@ namespace UnityEngine
 				t.destroyed = true;
 				foreach (Component c in t.components) c.destroyed = true;
 			}
-			foreach (MonoBehaviour b in tree.SelectMany(t => t.components).OfType<MonoBehaviour>()) Send(b, "OnDestroy");
+			foreach (MonoBehaviour b in Components<MonoBehaviour>(tree)) Send(b, "OnDestroy");
 		}
 
 		// Unity's messages are found by name, public or not.
