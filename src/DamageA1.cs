@@ -14,8 +14,8 @@ public class DamageA1 : MonoBehaviour {
 	}
 	
 	public void Update () {
-	// Death needs hp strictly below 0; exactly 0 survives.
-	if(hp < 0){
+	// Death comes at 0 hp or below.
+	if(hp <= 0){
 	destroy = 1;
 	}
 	if(destroy == 1){

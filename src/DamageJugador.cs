@@ -12,8 +12,8 @@ public class DamageJugador : MonoBehaviour {
 	}
 	
 	public void Update () {
-	// Death needs hp strictly below 0, so the player survives at exactly 0.
-	if(hp < 0){
+	// Death comes at 0 hp or below.
+	if(hp <= 0){
 	destroy = 1;
 	}
 	if(destroy == 1){

@@ -29,9 +29,9 @@ public class InteligenciaNUEVA1 : MonoBehaviour {
 
     public virtual void Update () {
 		if (activar==1) {
-			// Death is checked at the start of the frame after hp drops below zero, so exactly 0
-			// hp still survives. It awards 1000 points, spawns effects and destroys the boss.
-			if (hp<0) {
+			// Death is checked at the start of the frame after hp drops to zero or below. It
+			// awards 1000 points, spawns effects and destroys the boss.
+			if (hp<=0) {
 				for (int i = 0; i < 35; i++) {
 					UnityEngine.Object.Instantiate(target3, new UnityEngine.Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
 				}

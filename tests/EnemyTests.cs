@@ -28,7 +28,7 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
-	public void The_boss_waits_for_activar_then_follows_the_waypoints_fires_takes_each_shots_damage_and_pays_1000_below_0()
+	public void The_boss_waits_for_activar_then_follows_the_waypoints_fires_takes_each_shots_damage_and_pays_1000_at_0()
 	{
 		ControlScripts control = Control(1);
 		control.naves = 1;
@@ -62,7 +62,7 @@ public class EnemyTests : SceneTest
 		Assert.Equal(0, Count("Bala4"));
 		Assert.True(Played("SonidoExplosion2") && Played("SonidoDamage"));
 
-		AssertLivesAt0AndGoesBelow(ia);
+		AssertLivesAbove0AndGoesAt0(ia);
 		Assert.Equal(1069, ControlScripts.puntos);
 		Assert.Equal("CLEAR \n+1000", LastText());
 		Assert.Equal(0, control.naves);
@@ -72,7 +72,7 @@ public class EnemyTests : SceneTest
 	[Theory]
 	[InlineData(typeof(DamageA1), "BalaBuena", 30, 39)]
 	[InlineData(typeof(DamageJugador), "BalaMala", 1, 4)]
-	public void A_shot_of_the_right_tag_takes_its_damage_and_below_0_hp_the_ship_bursts(Type type, string tag, int min, int max)
+	public void A_shot_of_the_right_tag_takes_its_damage_and_at_0_hp_the_ship_bursts(Type type, string tag, int min, int max)
 	{
 		GameObject nave = Make("Nave", type, typeof(Collider));
 		dynamic damage = Wire(nave.GetComponent(type), Prefab("Chispa"));
@@ -87,18 +87,18 @@ public class EnemyTests : SceneTest
 		Assert.False(bala);
 		Assert.True(otra);
 
-		AssertLivesAt0AndGoesBelow(damage);
+		AssertLivesAbove0AndGoesAt0(damage);
 		Assert.Equal(16, Count("Chispa(Clone)"));
 		Assert.True(Played("SonidoExplode"));
 	}
 
-	// hp exactly 0 still lives; below 0 the ship goes within the next frame.
-	static void AssertLivesAt0AndGoesBelow(dynamic ship)
+	// hp 1 still lives; at 0 the ship goes within the next frame.
+	static void AssertLivesAbove0AndGoesAt0(dynamic ship)
 	{
-		ship.hp = 0;
+		ship.hp = 1;
 		Engine.Frame(0.1f);
 		Assert.True((Component)ship);
-		ship.hp = -1;
+		ship.hp = 0;
 		Engine.Frame(0.1f);
 		Assert.False((Component)ship);
 	}
