@@ -168,11 +168,13 @@ public class InteligenciaNUEVA1 : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Lowers the naves count on "CONTROL" whenever this object is destroyed, including scene
-    /// unloads.
+    /// Lowers the naves count on "CONTROL" whenever this object is destroyed, unless a scene
+    /// unload has already removed "CONTROL".
     /// </summary>
     public virtual void OnDestroy () {
-		((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).naves-=1;
+		if (GameObject.Find("CONTROL")) {
+			((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).naves-=1;
+		}
 	}
 
     public virtual void Main () {

@@ -66,7 +66,9 @@ public class TileCollideINFO : MonoBehaviour
 	/// </summary>
 	public virtual void OnDestroy ()
 	{
-		(GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).tiles = (GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).tiles - 1;
+		if (GameObject.Find("CONTROL")) {
+			(GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).tiles = (GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).tiles - 1;
+		}
 	}
 	
 	public TileCollideINFO ()

@@ -334,7 +334,10 @@ public class TileCollideLAST : MonoBehaviour
 	/// </summary>
 	public virtual void OnDestroy()
 	{
-		((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles = ((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles - 1;
+		if (GameObject.Find("CONTROL"))
+		{
+			((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles = ((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles - 1;
+		}
 	}
 
 	public virtual void Main()

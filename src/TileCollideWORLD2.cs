@@ -378,8 +378,13 @@ public class TileCollideWORLD2 : MonoBehaviour
 
     /// <summary>
     /// Runs for every removal path, both the timed one and the immediate ones. It finds CONTROL by
-    /// name each time, so that object must exist whenever a tile goes.
+    /// name each time, and counts nothing when a scene unload has already removed CONTROL.
     /// </summary>
-    public virtual void OnDestroy() =>
-        ((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles = ((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles - 1;
+    public virtual void OnDestroy()
+    {
+        if (GameObject.Find("CONTROL"))
+        {
+            ((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles = ((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).tiles - 1;
+        }
+    }
 }

@@ -78,6 +78,9 @@ public class TileCollidemenu : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnDestroy()
 	{
-		((ControlScripts)((UnityEngine.GameObject)UnityEngine.GameObject.Find("CONTROL")).GetComponent<ControlScripts>()).tiles = (((ControlScripts)((UnityEngine.GameObject)UnityEngine.GameObject.Find("CONTROL")).GetComponent<ControlScripts>()).tiles - 1);
+		if (UnityEngine.GameObject.Find("CONTROL"))
+		{
+			((ControlScripts)((UnityEngine.GameObject)UnityEngine.GameObject.Find("CONTROL")).GetComponent<ControlScripts>()).tiles = (((ControlScripts)((UnityEngine.GameObject)UnityEngine.GameObject.Find("CONTROL")).GetComponent<ControlScripts>()).tiles - 1);
+		}
 	}
 }
