@@ -42,7 +42,7 @@ public class TileCollideLAST : MonoBehaviour
 		// Int Random.Range excludes the upper bound, so num_rnd is 0 to 49. Each special value (1,
 		// 3 to 9) has a 1 in 50 chance, and the other 42 values give plain points.
 		num_rnd = UnityEngine.Random.Range(0, 50);
-		Color color = new Color((float)UnityEngine.Random.Range(50, 100), UnityEngine.Random.Range(0.5f, 1f), UnityEngine.Random.Range(0.5f, 1f), 1f);
+		Color color = new Color(UnityEngine.Random.Range(0.5f, 1f), UnityEngine.Random.Range(0.5f, 1f), UnityEngine.Random.Range(0.5f, 1f), 1f);
 		GetComponent<Renderer>().material.color = color;
 	}
 

@@ -38,7 +38,7 @@ public class TileCollideWORLD2 : MonoBehaviour
         // Integer Range excludes the upper bound, so the roll is 0 to 49. It is fixed for the
         // tile's life, so every hit on the same tile gets the same bonus and drop outcome.
         num_rnd = UnityEngine.Random.Range(0, 50);
-        var color = new Color(UnityEngine.Random.Range(0.5f, 1), (float)UnityEngine.Random.Range(50, 100), UnityEngine.Random.Range(0.5f, 1), 1f);
+        var color = new Color(UnityEngine.Random.Range(0.5f, 1), UnityEngine.Random.Range(0.5f, 1), UnityEngine.Random.Range(0.5f, 1), 1f);
         GetComponent<Renderer>().material.color = color;
     }
 
