@@ -40,6 +40,7 @@ public class Picking_info : MonoBehaviour
             Destroy(GameObject.Find("MUSICA").gameObject);
             ControlScripts.puntos = 69;
             Disparos.misiles = 3;
+            Disparos.weapon = 1;
             Disparos.lasers = 3;
             Disparos.bots = 3;
             Application.LoadLevel(0);
