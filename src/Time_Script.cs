@@ -15,12 +15,12 @@ public class Time_Script : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-		UnityEngine.Debug.Log((object)(Boo.Lang.Runtime.RuntimeServices.op_Addition("nivel cargado: ", (object)(UnityEngine.Application.loadedLevel))));
+		UnityEngine.Debug.Log("nivel cargado: " + UnityEngine.Application.loadedLevel);
 	}
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)((UnityEngine.Component)(object)this).GetComponent<UnityEngine.TextMesh>()).text = (Boo.Lang.Runtime.RuntimeServices.op_Addition("", (object)(UnityScript.Lang.UnityBuiltins.parseInt(contador))));
+		GetComponent<UnityEngine.TextMesh>().text = "" + (int)contador;
 		if (contador > 0) 
 		{
 			// Scaled by deltaTime so the count runs in seconds regardless of frame rate.
@@ -30,12 +30,9 @@ public class Time_Script : UnityEngine.MonoBehaviour
 		{
 			// This branch runs every frame once the count reaches zero, so the move and the level
 			// checks below repeat each frame.
-			int num = 34234;
-			UnityEngine.Vector3 position = ((UnityEngine.Component)(object)this).transform.position;
-			float num2;
-			position.x = num2 = (float)(num);
-			UnityEngine.Vector3 vector5;
-			((UnityEngine.Component)(object)this).transform.position = vector5 = position;
+			UnityEngine.Vector3 position = transform.position;
+			position.x = 34234;
+			transform.position = position;
 			// Other level indexes only move this object, and no button set is shown.
 			if (UnityEngine.Application.loadedLevel == 5) 
 			{
@@ -43,23 +40,17 @@ public class Time_Script : UnityEngine.MonoBehaviour
 				// buttons.
 				if (ControlScripts.puntos > 30069) 
 				{
-					int num3 = (int)(0);
-					UnityEngine.Vector3 position2 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
-					float num4;
-					position2.x = num4 = (float)(num3);
-					UnityEngine.Vector3 vector14;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = vector14 = position2;
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = botones;
 				}
 				else
 				{
-					((UnityEngine.TextMesh)((UnityEngine.GameObject)UnityEngine.GameObject.Find("INDICADOR")).GetComponent<UnityEngine.TextMesh>()).text = "SORRY YOU NEED 30.000 \n POINTS TO PAST TO NEXT \n LEVEL";
+					UnityEngine.GameObject.Find("INDICADOR").GetComponent<UnityEngine.TextMesh>().text = "SORRY YOU NEED 30.000 \n POINTS TO PAST TO NEXT \n LEVEL";
 					// Only x changes, so y and z keep their scene values.
-					int num5 = (int)(0);
-					UnityEngine.Vector3 position3 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
-					float num6;
-					position3.x = num6 = (float)(num5);
-					UnityEngine.Vector3 vector23;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = vector23 = position3;
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = botones;
 				}
 				
 			}
@@ -69,22 +60,16 @@ public class Time_Script : UnityEngine.MonoBehaviour
 				// Same rule as level 5, with 60069 as the highest score that fails.
 				if (ControlScripts.puntos > 60069) 
 				{
-					int num7 = (int)(0);
-					UnityEngine.Vector3 position4 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
-					float num8;
-					position4.x = num8 = (float)(num7);
-					UnityEngine.Vector3 vector32;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = vector32 = position4;
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = botones;
 				}
 				else
 				{
-					((UnityEngine.TextMesh)((UnityEngine.GameObject)UnityEngine.GameObject.Find("INDICADOR")).GetComponent<UnityEngine.TextMesh>()).text = "SORRY YOU NEED 60.000 \n POINTS TO PAST TO NEXT \n LEVEL";
-					int num9 = (int)(0);
-					UnityEngine.Vector3 position5 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
-					float num10;
-					position5.x = num10 = (float)(num9);
-					UnityEngine.Vector3 vector41;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = vector41 = position5;
+					UnityEngine.GameObject.Find("INDICADOR").GetComponent<UnityEngine.TextMesh>().text = "SORRY YOU NEED 60.000 \n POINTS TO PAST TO NEXT \n LEVEL";
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = botones;
 				}
 				
 			}
@@ -93,22 +78,16 @@ public class Time_Script : UnityEngine.MonoBehaviour
 			{
 				if (ControlScripts.puntos > 80069) 
 				{
-					int num11 = (int)(0);
-					UnityEngine.Vector3 position6 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
-					float num12;
-					position6.x = num12 = (float)(num11);
-					UnityEngine.Vector3 vector50;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = vector50 = position6;
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = botones;
 				}
 				else
 				{
-					((UnityEngine.TextMesh)((UnityEngine.GameObject)UnityEngine.GameObject.Find("INDICADOR")).GetComponent<UnityEngine.TextMesh>()).text = "SORRY YOU NEED 80.000 \n POINTS TO PAST TO NEXT \n LEVEL";
-					int num13 = (int)(0);
-					UnityEngine.Vector3 position7 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
-					float num14;
-					position7.x = num14 = (float)(num13);
-					UnityEngine.Vector3 vector59;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = vector59 = position7;
+					UnityEngine.GameObject.Find("INDICADOR").GetComponent<UnityEngine.TextMesh>().text = "SORRY YOU NEED 80.000 \n POINTS TO PAST TO NEXT \n LEVEL";
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = botones;
 				}
 				
 			}
@@ -117,22 +96,16 @@ public class Time_Script : UnityEngine.MonoBehaviour
 			{
 				if (ControlScripts.puntos > 100069) 
 				{
-					int num15 = (int)(0);
-					UnityEngine.Vector3 position8 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
-					float num16;
-					position8.x = num16 = (float)(num15);
-					UnityEngine.Vector3 vector68;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = vector68 = position8;
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES").transform.position = botones;
 				}
 				else
 				{
-					((UnityEngine.TextMesh)((UnityEngine.GameObject)UnityEngine.GameObject.Find("INDICADOR")).GetComponent<UnityEngine.TextMesh>()).text = "SORRY YOU NEED 100.000 \n POINTS TO PAST TO NEXT \n LEVEL";
-					int num17 = (int)(0);
-					UnityEngine.Vector3 position9 = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
-					float num18;
-					position9.x = num18 = (float)(num17);
-					UnityEngine.Vector3 vector77;
-					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = vector77 = position9;
+					UnityEngine.GameObject.Find("INDICADOR").GetComponent<UnityEngine.TextMesh>().text = "SORRY YOU NEED 100.000 \n POINTS TO PAST TO NEXT \n LEVEL";
+					UnityEngine.Vector3 botones = UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position;
+					botones.x = 0;
+					UnityEngine.GameObject.Find("CONJUNTO_BOTONES2").transform.position = botones;
 				}
 				
 			}
