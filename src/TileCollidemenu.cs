@@ -18,8 +18,8 @@ public class TileCollidemenu : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		num_rnd = UnityEngine.Random.Range(0, 35);
-		UnityEngine.Color color = new UnityEngine.Color(UnityEngine.Random.value, (float)(100), UnityEngine.Random.value, 1f);
-		((UnityEngine.Renderer)((UnityEngine.Component)(object)this).GetComponent<UnityEngine.Renderer>()).material.color = color;
+		UnityEngine.Color color = new UnityEngine.Color(UnityEngine.Random.value, 100, UnityEngine.Random.value, 1f);
+		GetComponent<UnityEngine.Renderer>().material.color = color;
 	}
 	
 	/// <summary>
@@ -30,7 +30,7 @@ public class TileCollidemenu : UnityEngine.MonoBehaviour
 	{
 		if (moveable == 1) 
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)(object)this).gameObject, (float)(5));
+			UnityEngine.Object.Destroy(gameObject, 5);
 		}
 	}
 	
@@ -39,36 +39,33 @@ public class TileCollidemenu : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnCollisionEnter(UnityEngine.Collision collision)
 	{
-		if (((UnityEngine.Object)(collision.gameObject)).name == "Bala") 
+		if (collision.gameObject.name == "Bala") 
 		{
-			int num = 1;
-			UnityEngine.Vector3 position = ((UnityEngine.Component)(object)this).transform.position;
-			float num2;
-			position.y = num2 = (float)(num);
-			UnityEngine.Vector3 vector5;
-			((UnityEngine.Component)(object)this).transform.position = vector5 = position;
-			((UnityEngine.Rigidbody)((UnityEngine.Component)(object)this).GetComponent<UnityEngine.Rigidbody>()).AddForce(UnityEngine.Random.Range(-5f, 5f), (float)(0), (float)(-5), UnityEngine.ForceMode.Impulse);
-			((UnityEngine.Rigidbody)((UnityEngine.Component)(object)this).GetComponent<UnityEngine.Rigidbody>()).AddExplosionForce((float)(UnityEngine.Random.Range(1, 10)), ((UnityEngine.Component)(object)this).transform.position, (float)(UnityEngine.Random.Range(1, 10)), (float)(UnityEngine.Random.Range(1, 10)));
+			UnityEngine.Vector3 position = transform.position;
+			position.y = 1;
+			transform.position = position;
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Random.Range(-5f, 5f), 0, -5, UnityEngine.ForceMode.Impulse);
+			GetComponent<UnityEngine.Rigidbody>().AddExplosionForce(UnityEngine.Random.Range(1, 10), transform.position, UnityEngine.Random.Range(1, 10), UnityEngine.Random.Range(1, 10));
 			// The shot is removed so it cannot strike another brick.
-			UnityEngine.Object.Destroy((UnityEngine.Object)collision.gameObject);
+			UnityEngine.Object.Destroy(collision.gameObject);
 			moveable = 1;
-			((UnityEngine.AudioSource)((UnityEngine.GameObject)UnityEngine.GameObject.Find("SonidoLadrilloRoto")).GetComponent<UnityEngine.AudioSource>()).Play();
-			((Secuencias_JUEGO)((UnityEngine.GameObject)UnityEngine.GameObject.Find("NEGRO")).GetComponent<Secuencias_JUEGO>()).estado = 2;
+			UnityEngine.GameObject.Find("SonidoLadrilloRoto").GetComponent<UnityEngine.AudioSource>().Play();
+			UnityEngine.GameObject.Find("NEGRO").GetComponent<Secuencias_JUEGO>().estado = 2;
 		}
 		
-		if (((UnityEngine.Object)(collision.gameObject)).name == "Barrera") 
+		if (collision.gameObject.name == "Barrera") 
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)(object)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		
-		if (((UnityEngine.Object)(collision.gameObject)).name == "Nave") 
+		if (collision.gameObject.name == "Nave") 
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)(object)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		
-		if (((UnityEngine.Object)(collision.gameObject)).name == "ESCUDO") 
+		if (collision.gameObject.name == "ESCUDO") 
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)(object)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		
 	}
@@ -80,7 +77,7 @@ public class TileCollidemenu : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.GameObject.Find("CONTROL"))
 		{
-			((ControlScripts)((UnityEngine.GameObject)UnityEngine.GameObject.Find("CONTROL")).GetComponent<ControlScripts>()).tiles = (((ControlScripts)((UnityEngine.GameObject)UnityEngine.GameObject.Find("CONTROL")).GetComponent<ControlScripts>()).tiles - 1);
+			UnityEngine.GameObject.Find("CONTROL").GetComponent<ControlScripts>().tiles = UnityEngine.GameObject.Find("CONTROL").GetComponent<ControlScripts>().tiles - 1;
 		}
 	}
 }
