@@ -54,7 +54,6 @@ public class TileCollideWORLD2 : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision collision)
     {
-        int jjj;
         GameObject puntos;
         GameObject puntos2;
         GameObject puntos4;
@@ -75,7 +74,6 @@ public class TileCollideWORLD2 : MonoBehaviour
         GameObject puntos20;
         Vector3 position;
         Vector3 eulerAngles;
-        float num2;
         // Only this projectile uses fuerza_vertical for its backward push. The other hit branches
         // use a fixed 5.
         if (collision.gameObject.name == "Bala")
@@ -95,9 +93,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 1)
             {
                 puntos = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos.transform.eulerAngles.x + 90;
                 eulerAngles = puntos.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 500;
             }
@@ -119,9 +116,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 5)
             {
                 puntos5 = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos5.transform.eulerAngles.x + 90;
                 eulerAngles = puntos5.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos5.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 1500;
                 ((TextMesh)puntos5.GetComponent(typeof(TextMesh))).text = "MONSTER+" + 1500;
@@ -131,9 +127,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 6)
             {
                 puntos4 = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos4.transform.eulerAngles.x + 90;
                 eulerAngles = puntos4.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos4.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 1000;
                 ((TextMesh)puntos4.GetComponent(typeof(TextMesh))).text = "AWESOME+" + 1000;
@@ -143,9 +138,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 7)
             {
                 puntos2 = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos2.transform.eulerAngles.x + 90;
                 eulerAngles = puntos2.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos2.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 2000;
                 ((TextMesh)puntos2.GetComponent(typeof(TextMesh))).text = "ULTRA+" + 2000;
@@ -155,9 +149,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 9)
             {
                 puntos = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos.transform.eulerAngles.x + 90;
                 eulerAngles = puntos.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 5000;
                 ((TextMesh)puntos.GetComponent(typeof(TextMesh))).fontSize = 100;
@@ -176,9 +169,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd != 1 && num_rnd != 5 && num_rnd != 6 && num_rnd != 7 && num_rnd != 9)
             {
                 puntos6 = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos6.transform.eulerAngles.x + 90;
                 eulerAngles = puntos6.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos6.transform.eulerAngles = eulerAngles;
                 // The positive check must stay before the zero check. Otherwise the counter set to
                 // 1 below would pay both branches on the same hit. For example, a counter of 3
@@ -190,8 +182,7 @@ public class TileCollideWORLD2 : MonoBehaviour
                     ((TextMesh)puntos6.GetComponent(typeof(TextMesh))).text = "+" + UnityScript.Lang.UnityBuiltins.parseInt(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200) + "+BONUS";
                 }
 
-                var flag = ((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos == 0;
-                if (flag)
+                if (((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos == 0)
                 {
                     // The first base hit pays 100 and arms the counter, so the next base hit pays
                     // 200.
@@ -209,9 +200,8 @@ public class TileCollideWORLD2 : MonoBehaviour
         {
             // Bala2 pushes and sounds like the other hits and shows target, but adds no points and
             // ignores the roll.
-            jjj = 1;
             position = transform.position;
-            position.y = jjj;
+            position.y = 1;
             transform.position = position;
             GetComponent<Rigidbody>().AddForce(UnityEngine.Random.Range(-5f, 5f), 0, -5, ForceMode.Impulse);
             GetComponent<Rigidbody>().AddExplosionForce(UnityEngine.Random.Range(1, 10), transform.position, UnityEngine.Random.Range(1, 10), UnityEngine.Random.Range(1, 10));
@@ -241,9 +231,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 1)
             {
                 puntos8 = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos8.transform.eulerAngles.x + 90;
                 eulerAngles = puntos8.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos8.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 500;
             }
@@ -263,9 +252,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd != 1)
             {
                 puntos11 = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos11.transform.eulerAngles.x + 90;
                 eulerAngles = puntos11.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos11.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 100;
             }
@@ -292,9 +280,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 1)
             {
                 puntos12 = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos12.transform.eulerAngles.x + 90;
                 eulerAngles = puntos12.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos12.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 500;
             }
@@ -314,9 +301,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd != 1)
             {
                 puntos16 = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos16.transform.eulerAngles.x + 90;
                 eulerAngles = puntos16.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos16.transform.eulerAngles = eulerAngles;
                 // Bala4 and Explode2 pay 180 and overwrite the text to match. Bala3 pays 100
                 // without setting text.
@@ -334,9 +320,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd == 1)
             {
                 puntos17 = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos17.transform.eulerAngles.x + 90;
                 eulerAngles = puntos17.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos17.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 500;
             }
@@ -356,9 +341,8 @@ public class TileCollideWORLD2 : MonoBehaviour
             if (num_rnd != 1)
             {
                 puntos20 = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-                num2 = puntos20.transform.eulerAngles.x + 90;
                 eulerAngles = puntos20.transform.eulerAngles;
-                eulerAngles.x = num2;
+                eulerAngles.x += 90;
                 puntos20.transform.eulerAngles = eulerAngles;
                 ControlScripts.puntos += 180;
                 ((TextMesh)puntos20.GetComponent(typeof(TextMesh))).text = "+" + 180;
