@@ -75,9 +75,8 @@ public class TileCollideLAST : MonoBehaviour
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
 				// eulerAngles is also a copy. The text spawns with the block's rotation and then
 				// gets 90 degrees added on X.
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 500;
 			}
@@ -96,9 +95,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd == 5)
 			{
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 1500;
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
@@ -108,9 +106,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd == 6)
 			{
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 1000;
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
@@ -120,9 +117,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd == 7)
 			{
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 2000;
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
@@ -132,15 +128,13 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd == 9)
 			{
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 5000;
 				// Only TERRIBLE+ enlarges the font, to mark the top 5000-point award.
-				TextMesh sizeMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
-				sizeMesh.fontSize = 100;
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
+				textMesh.fontSize = 100;
 				textMesh.text = RuntimeServices.op_Addition("TERRIBLE+", 5000);
 				bonusText.GetComponent<Renderer>().material.color = Color.green;
 			}
@@ -154,9 +148,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd != 1 && num_rnd != 5 && num_rnd != 6 && num_rnd != 7 && num_rnd != 9)
 			{
 				GameObject pointsText = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = pointsText.transform.eulerAngles.x + 90f;
 				Vector3 angles = pointsText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				pointsText.transform.eulerAngles = angles;
 				// The > 0 check must stay before the == 0 check. The == 0 branch sets the counter
 				// to 1, so with the order swapped one hit would pay both the 100 and the bonus.
@@ -210,9 +203,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd == 1)
 			{
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 500;
 			}
@@ -229,9 +221,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd != 1)
 			{
 				GameObject pointsText = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = pointsText.transform.eulerAngles.x + 90f;
 				Vector3 angles = pointsText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				pointsText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 100;
 			}
@@ -255,9 +246,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd == 1)
 			{
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 500;
 			}
@@ -274,9 +264,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd != 1)
 			{
 				GameObject pointsText = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = pointsText.transform.eulerAngles.x + 90f;
 				Vector3 angles = pointsText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				pointsText.transform.eulerAngles = angles;
 				// Bala4 and Explode2 pay a flat 180 instead of the counter-based bonus.
 				ControlScripts.puntos += 180;
@@ -293,9 +282,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd == 1)
 			{
 				GameObject bonusText = (GameObject)UnityEngine.Object.Instantiate(target2, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = bonusText.transform.eulerAngles.x + 90f;
 				Vector3 angles = bonusText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 500;
 			}
@@ -312,9 +300,8 @@ public class TileCollideLAST : MonoBehaviour
 			if (num_rnd != 1)
 			{
 				GameObject pointsText = (GameObject)UnityEngine.Object.Instantiate(target, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-				float tiltX = pointsText.transform.eulerAngles.x + 90f;
 				Vector3 angles = pointsText.transform.eulerAngles;
-				angles.x = tiltX;
+				angles.x += 90f;
 				pointsText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 180;
 				TextMesh textMesh = (TextMesh)pointsText.GetComponent(typeof(TextMesh));
