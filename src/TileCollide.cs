@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Breakable tile that reacts to the exact name of what hits it. Every removal, however caused,
@@ -136,9 +134,9 @@ public class TileCollide : MonoBehaviour
 				// A counter above zero pays counter times 350, so 3 gives +1050, shown as
 				// "+1050+BONUS". A negative counter pays nothing and keeps the prefab text.
 				if (!((GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).contador_puntos <= 0)) {
-					ControlScripts.puntos += UnityBuiltins.parseInt((GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).contador_puntos * 350);
+					ControlScripts.puntos += (int)((GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).contador_puntos * 350);
 					TextMesh textMesh5 = popup.GetComponent(typeof(TextMesh)) as TextMesh;
-					textMesh5.text = "+" + UnityBuiltins.parseInt((GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).contador_puntos * 350) + "+BONUS";
+					textMesh5.text = "+" + (int)((GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts)) as ControlScripts).contador_puntos * 350) + "+BONUS";
 				}
 				// Checked after the bonus, so the counter set to 1 here pays the bonus only from
 				// the next hit on.

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// A breakable block. The collider name decides the reward, and each block's random roll from Start
@@ -100,7 +98,7 @@ public class TileCollideLAST : MonoBehaviour
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 1500;
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
-				textMesh.text = RuntimeServices.op_Addition("MONSTER+", 1500);
+				textMesh.text = "MONSTER+" + 1500;
 				bonusText.GetComponent<Renderer>().material.color = Color.red;
 			}
 			if (num_rnd == 6)
@@ -111,7 +109,7 @@ public class TileCollideLAST : MonoBehaviour
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 1000;
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
-				textMesh.text = RuntimeServices.op_Addition("AWESOME+", 1000);
+				textMesh.text = "AWESOME+" + 1000;
 				bonusText.GetComponent<Renderer>().material.color = Color.yellow;
 			}
 			if (num_rnd == 7)
@@ -122,7 +120,7 @@ public class TileCollideLAST : MonoBehaviour
 				bonusText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 2000;
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
-				textMesh.text = RuntimeServices.op_Addition("ULTRA+", 2000);
+				textMesh.text = "ULTRA+" + 2000;
 				bonusText.GetComponent<Renderer>().material.color = Color.green;
 			}
 			if (num_rnd == 9)
@@ -135,7 +133,7 @@ public class TileCollideLAST : MonoBehaviour
 				// Only TERRIBLE+ enlarges the font, to mark the top 5000-point award.
 				TextMesh textMesh = (TextMesh)bonusText.GetComponent(typeof(TextMesh));
 				textMesh.fontSize = 100;
-				textMesh.text = RuntimeServices.op_Addition("TERRIBLE+", 5000);
+				textMesh.text = "TERRIBLE+" + 5000;
 				bonusText.GetComponent<Renderer>().material.color = Color.green;
 			}
 			if (num_rnd == 8)
@@ -157,15 +155,15 @@ public class TileCollideLAST : MonoBehaviour
 				{
 					// The bonus is contador_puntos * 200. For example, a counter of 3 adds 600 and
 					// shows "+600+BONUS".
-					ControlScripts.puntos += UnityBuiltins.parseInt(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200);
+					ControlScripts.puntos += (int)(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200);
 					TextMesh textMesh = (TextMesh)pointsText.GetComponent(typeof(TextMesh));
-					textMesh.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", UnityBuiltins.parseInt(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200)), "+BONUS");
+					textMesh.text = "+" + (int)(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200) + "+BONUS";
 				}
 				if (((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos == 0)
 				{
 					ControlScripts.puntos += 100;
 					TextMesh textMesh = (TextMesh)pointsText.GetComponent(typeof(TextMesh));
-					textMesh.text = RuntimeServices.op_Addition("+", 100);
+					textMesh.text = "+" + 100;
 					((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos = 1;
 				}
 			}
@@ -270,7 +268,7 @@ public class TileCollideLAST : MonoBehaviour
 				// Bala4 and Explode2 pay a flat 180 instead of the counter-based bonus.
 				ControlScripts.puntos += 180;
 				TextMesh textMesh = (TextMesh)pointsText.GetComponent(typeof(TextMesh));
-				textMesh.text = RuntimeServices.op_Addition("+", 180);
+				textMesh.text = "+" + 180;
 			}
 		}
 		if (collision.gameObject.name == "Explode2")
@@ -305,7 +303,7 @@ public class TileCollideLAST : MonoBehaviour
 				pointsText.transform.eulerAngles = angles;
 				ControlScripts.puntos += 180;
 				TextMesh textMesh = (TextMesh)pointsText.GetComponent(typeof(TextMesh));
-				textMesh.text = RuntimeServices.op_Addition("+", 180);
+				textMesh.text = "+" + 180;
 			}
 		}
 		// Contact with the ship or shield removes the block with no points awarded.

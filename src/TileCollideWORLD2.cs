@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Tile that reacts to collisions by the other object's exact name. Instantiate names clones with a
@@ -178,8 +177,8 @@ public class TileCollideWORLD2 : MonoBehaviour
                 // it adds nothing and the text stays as the prefab's.
                 if (((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos > 0)
                 {
-                    ControlScripts.puntos += UnityScript.Lang.UnityBuiltins.parseInt(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200);
-                    ((TextMesh)puntos6.GetComponent(typeof(TextMesh))).text = "+" + UnityScript.Lang.UnityBuiltins.parseInt(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200) + "+BONUS";
+                    ControlScripts.puntos += (int)(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200);
+                    ((TextMesh)puntos6.GetComponent(typeof(TextMesh))).text = "+" + (int)(((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos * 200) + "+BONUS";
                 }
 
                 if (((ControlScripts)GameObject.Find("CONTROL").GetComponent(typeof(ControlScripts))).contador_puntos == 0)
