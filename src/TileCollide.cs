@@ -49,7 +49,7 @@ public class TileCollide : MonoBehaviour
 	
 	public virtual void OnCollisionEnter (Collision collision)
 	{
-		if ((collision.gameObject as UnityEngine.Object).name == "Bala") {
+		if (collision.gameObject.name == "Bala") {
 			Vector3 position = this.transform.position;
 			position.y = 1;
 			this.transform.position = position;
@@ -151,7 +151,7 @@ public class TileCollide : MonoBehaviour
 			this.moveable = 1;
 			GameObject.Find("SonidoLadrilloRoto").GetComponent<AudioSource>().Play();
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Bala2") {
+		if (collision.gameObject.name == "Bala2") {
 			Vector3 position = this.transform.position;
 			position.y = 1;
 			this.transform.position = position;
@@ -163,11 +163,11 @@ public class TileCollide : MonoBehaviour
 			this.moveable = 1;
 			GameObject.Find("SonidoLadrilloRoto").GetComponent<AudioSource>().Play();
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Barrera") {
+		if (collision.gameObject.name == "Barrera") {
 			// A tile touching the barrier is removed at once and still lowers the tiles count.
 			UnityEngine.Object.Destroy(this.gameObject);
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Bala3") {
+		if (collision.gameObject.name == "Bala3") {
 			Vector3 position = this.transform.position;
 			position.y = 1;
 			this.transform.position = position;
@@ -200,7 +200,7 @@ public class TileCollide : MonoBehaviour
 				ControlScripts.puntos += 100;
 			}
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Bala4") {
+		if (collision.gameObject.name == "Bala4") {
 			Vector3 position = this.transform.position;
 			position.y = 1;
 			this.transform.position = position;
@@ -242,7 +242,7 @@ public class TileCollide : MonoBehaviour
 				textMesh.text = "+" + 180;
 			}
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Explode2") {
+		if (collision.gameObject.name == "Explode2") {
 			// Destroy takes effect at the end of the frame, so the code below still reads this
 			// tile's transform.
 			UnityEngine.Object.Destroy(this.gameObject);
@@ -272,10 +272,10 @@ public class TileCollide : MonoBehaviour
 				textMesh.text = "+" + 180;
 			}
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Nave") {
+		if (collision.gameObject.name == "Nave") {
 			UnityEngine.Object.Destroy(this.gameObject);
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "ESCUDO") {
+		if (collision.gameObject.name == "ESCUDO") {
 			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}

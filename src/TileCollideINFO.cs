@@ -35,7 +35,7 @@ public class TileCollideINFO : MonoBehaviour
 	
 	public virtual void OnCollisionEnter (Collision collision)
 	{
-		if ((collision.gameObject as UnityEngine.Object).name == "Bala") {
+		if (collision.gameObject.name == "Bala") {
 			Vector3 position = this.transform.position;
 			position.y = 1;
 			this.transform.position = position;
@@ -48,13 +48,13 @@ public class TileCollideINFO : MonoBehaviour
 			GameObject.Find("SonidoLadrilloRoto").GetComponent<AudioSource>().Play();
 			(GameObject.Find("NEGRO").GetComponent(typeof(Secuencias_JUEGO)) as Secuencias_JUEGO).estado = 77;
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Barrera") {
+		if (collision.gameObject.name == "Barrera") {
 			UnityEngine.Object.Destroy(this.gameObject);
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "Nave") {
+		if (collision.gameObject.name == "Nave") {
 			UnityEngine.Object.Destroy(this.gameObject);
 		}
-		if ((collision.gameObject as UnityEngine.Object).name == "ESCUDO") {
+		if (collision.gameObject.name == "ESCUDO") {
 			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
