@@ -9,9 +9,8 @@ public class BotScript : MonoBehaviour {
 	public float contador;
 	
 	public void Start () {
-		int a = -90;
 		Vector3 angles = transform.eulerAngles;
-		angles.y = a;
+		angles.y = -90;
 		transform.eulerAngles = angles;
 		// Throws if no "Nave" exists at spawn, since Find returns null.
 		Physics.IgnoreCollision(GameObject.Find("Nave").GetComponent<Collider>(),GetComponent<Collider>());
@@ -19,7 +18,6 @@ public class BotScript : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool b = true;
 		// The turret never outlives the player ship.
 		if(!GameObject.Find("Nave")){Destroy(gameObject);}
 		// Gun reload timer: about 0.1 s between shots, so at 300 degrees per second each shot is
@@ -31,7 +29,7 @@ public class BotScript : MonoBehaviour {
 			gunready = true;
 		}
 		transform.Rotate (Vector3.up*300*Time.deltaTime);
-		if(gunready == b){
+		if(gunready){
 			GameObject tempo = Instantiate(target, transform.position, transform.rotation) as GameObject;
 			tempo.name = "Bala";
 			gunready = false;

@@ -6,10 +6,9 @@ public class BulletEnemy : MonoBehaviour {
 	public int velocidad = 4;
 	
 	public void Start () {
-		float a = 1.15f;
 		// Bullets are flattened to height 1.15 so they travel in the ships' plane.
 		Vector3 pos = transform.position;
-		pos.y = a;
+		pos.y = 1.15f;
 		transform.position = pos;
 		// Needs an object tagged "NaveAI" in the scene, or Start throws.
 		Physics.IgnoreCollision(GameObject.FindWithTag("NaveAI").GetComponent<Collider>(),transform.Find("Cube").GetComponent<Collider>());

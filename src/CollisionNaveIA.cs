@@ -30,9 +30,8 @@ public class CollisionNaveIA : MonoBehaviour {
 				}
 		if(contador < 0.1f){
 		
-	int a = 0;
 		Vector3 b = GetComponent<Rigidbody>().angularVelocity;
-				b.y = a;
+				b.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b;
 		}else{
 			activar_contador = 0;
@@ -72,9 +71,8 @@ activar_contador2  = 1;
     transform.position = pos;
 
 
-    int a = 0;
 		Vector3 b = GetComponent<Rigidbody>().angularVelocity;
-				b.y = a;
+				b.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b;
 	// High drag slows the ship while it is being pushed back.
 	GetComponent<Rigidbody>().drag = 16;
@@ -92,9 +90,8 @@ activar_contador2  = 1;
 	
 	
 	
-  int a1 = 0;
 		Vector3 b1 = GetComponent<Rigidbody>().angularVelocity;
-				b1.y = a1;
+				b1.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b1;
 	GetComponent<Rigidbody>().drag = 16;
 				}
@@ -110,9 +107,8 @@ activar_contador2  = 1;
 		posz.x = newPosz;
 		transform.position = posz;
 
-  int a2 = 0;
 		Vector3 b2 = GetComponent<Rigidbody>().angularVelocity;
-				b2.y = a2;
+				b2.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b2;
 	GetComponent<Rigidbody>().drag = 16;
 				}
@@ -131,9 +127,8 @@ activar_contador2  = 1;
 	
 	
 	
-  int a3 = 0;
 		Vector3 b3 = GetComponent<Rigidbody>().angularVelocity;
-				b3.y = a3;
+				b3.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b3;
 	GetComponent<Rigidbody>().drag = 16;
 				}

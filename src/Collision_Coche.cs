@@ -31,9 +31,8 @@ public class Collision_Coche : MonoBehaviour {
 		// During the lock window, Y spin is zeroed so impacts do not spin the ship.
 		if(contador < 0.1f){
 		
-	int a = 0;
 		Vector3 b = GetComponent<Rigidbody>().angularVelocity;
-				b.y = a;
+				b.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b;
 		}else{
 			activar_contador = 0;
@@ -74,9 +73,8 @@ activar_contador2  = 1;
     transform.position = pos;
 
 
-    int a = 0;
 		Vector3 b = GetComponent<Rigidbody>().angularVelocity;
-				b.y = a;
+				b.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b;
 	// Heavy drag while touching a border keeps the bounce from carrying the ship back out.
 	GetComponent<Rigidbody>().drag = 16;
@@ -94,9 +92,8 @@ activar_contador2  = 1;
 	
 	
 	
-  int a1 = 0;
 		Vector3 b1 = GetComponent<Rigidbody>().angularVelocity;
-				b1.y = a1;
+				b1.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b1;
 	GetComponent<Rigidbody>().drag = 16;
 				}
@@ -112,9 +109,8 @@ activar_contador2  = 1;
 		posz.x = newPosz;
 		transform.position = posz;
 
-  int a2 = 0;
 		Vector3 b2 = GetComponent<Rigidbody>().angularVelocity;
-				b2.y = a2;
+				b2.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b2;
 	GetComponent<Rigidbody>().drag = 16;
 				}
@@ -133,9 +129,8 @@ activar_contador2  = 1;
 	
 	
 	
-  int a3 = 0;
 		Vector3 b3 = GetComponent<Rigidbody>().angularVelocity;
-				b3.y = a3;
+				b3.y = 0;
 				GetComponent<Rigidbody>().angularVelocity = b3;
 	GetComponent<Rigidbody>().drag = 16;
 				}

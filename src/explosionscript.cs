@@ -28,9 +28,8 @@ public class explosionscript : MonoBehaviour
 		color.a = alpha;
 		GetComponent<Renderer>().material.color = color;
 		transform.Translate(Vector3.left * speed * Time.deltaTime);
-		int animacion = direction;
 		Vector3 v3 = transform.eulerAngles;
-		v3.y = animacion;
+		v3.y = direction;
 		transform.eulerAngles = v3;
 	}
 	public void Main ()

@@ -14,10 +14,9 @@ public class isexplode2 : MonoBehaviour
 	}
 	public void Update ()
 	{
-		int cambiodeestado = 0;
 		Vector3 v3 = transform.position;
 		// Forces height to 0 every frame, whatever else moves it.
-		v3.y = cambiodeestado;
+		v3.y = 0;
 		transform.position = v3;
 	}
 	public void Main ()
