@@ -65,9 +65,8 @@ public class CollisionNaveIA : MonoBehaviour {
     {
     
 activar_contador2  = 1;
-    float newPos = transform.position.z + contador2;
     Vector3 pos = transform.position;
-    pos.z = newPos;
+    pos.z += contador2;
     transform.position = pos;
 
 
@@ -83,10 +82,9 @@ activar_contador2  = 1;
     {
 	
 	activar_contador2  = 1;
-	    float newPosx = transform.position.z - contador2;
-		Vector3 posx = transform.position;
-		posx.z = newPosx;
-		transform.position = posx;
+		Vector3 pos = transform.position;
+		pos.z -= contador2;
+		transform.position = pos;
 	
 	
 	
@@ -102,10 +100,9 @@ activar_contador2  = 1;
 	
 	
 activar_contador2  = 1;
-    float newPosz = transform.position.x + contador2;
-		Vector3 posz = transform.position;
-		posz.x = newPosz;
-		transform.position = posz;
+		Vector3 pos = transform.position;
+		pos.x += contador2;
+		transform.position = pos;
 
 		Vector3 b2 = GetComponent<Rigidbody>().angularVelocity;
 				b2.y = 0;
@@ -120,10 +117,9 @@ activar_contador2  = 1;
 	
 	
 	activar_contador2  = 1;
-	    float newPosz1 = transform.position.x - contador2;
-		Vector3 posz1 = transform.position;
-		posz1.x = newPosz1;
-		transform.position = posz1;
+		Vector3 pos = transform.position;
+		pos.x -= contador2;
+		transform.position = pos;
 	
 	
 	

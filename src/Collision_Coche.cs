@@ -67,9 +67,8 @@ public class Collision_Coche : MonoBehaviour {
     {
     
 activar_contador2  = 1;
-    float newPos = transform.position.z + contador2;
     Vector3 pos = transform.position;
-    pos.z = newPos;
+    pos.z += contador2;
     transform.position = pos;
 
 
@@ -85,10 +84,9 @@ activar_contador2  = 1;
     {
 	
 	activar_contador2  = 1;
-	    float newPosx = transform.position.z - contador2;
-		Vector3 posx = transform.position;
-		posx.z = newPosx;
-		transform.position = posx;
+		Vector3 pos = transform.position;
+		pos.z -= contador2;
+		transform.position = pos;
 	
 	
 	
@@ -104,10 +102,9 @@ activar_contador2  = 1;
 	
 	
 activar_contador2  = 1;
-    float newPosz = transform.position.x + contador2;
-		Vector3 posz = transform.position;
-		posz.x = newPosz;
-		transform.position = posz;
+		Vector3 pos = transform.position;
+		pos.x += contador2;
+		transform.position = pos;
 
 		Vector3 b2 = GetComponent<Rigidbody>().angularVelocity;
 				b2.y = 0;
@@ -122,10 +119,9 @@ activar_contador2  = 1;
 	
 	
 	activar_contador2  = 1;
-	    float newPosz1 = transform.position.x - contador2;
-		Vector3 posz1 = transform.position;
-		posz1.x = newPosz1;
-		transform.position = posz1;
+		Vector3 pos = transform.position;
+		pos.x -= contador2;
+		transform.position = pos;
 	
 	
 	
