@@ -13,7 +13,7 @@ public class Secuencias_JUEGO : MonoBehaviour
 	/// Copied into the material alpha every frame. The fade runs at one unit per second, from 1
 	/// down to -1, or up to 2.
 	/// </summary>
-	public Single alpha;
+	public float alpha;
 	
 	#region Methods
 	public virtual void Start ()

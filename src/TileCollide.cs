@@ -23,7 +23,7 @@ public class TileCollide : MonoBehaviour
 	/// </summary>
 	public int num_rnd;
 	
-	public Single puntos_control;
+	public float puntos_control;
 	
 	public int fuerza_vertical;
 	
